@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Drive_Icon
+{
+    public partial class App : Application
+    {
+    }
+}
