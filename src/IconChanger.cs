@@ -24,13 +24,15 @@ namespace Drive_Icon
             // Old files are cleared first so IconCopyAndRename finds no Drive.ico and takes its
             // copy branch.
             DeleteFiles();
-            StreamWriter writer = new StreamWriter(DriveLetter + "Autorun.inf");
+            using (StreamWriter writer = new StreamWriter(DriveLetter + "Autorun.inf"))
+            {
                 writer.WriteLine("[autorun]");
                 writer.Write("ICON=Drive.ico");
-            
-            IconCopyAndRename();
-            MakeFilesHidden();
-            writer.Close();
+
+                IconCopyAndRename();
+                MakeFilesHidden();
+                writer.Close();
+            }
         }
         public void Restart()
         {
